@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace TrashSpawner
+{
+    public class TrashController : MonoBehaviour
+    {
+        public void EnterBubble()
+        {
+            GetComponent<Rigidbody>().isKinematic = true;
+        }
+    }
+}
