@@ -53,17 +53,17 @@ public class Bubble : MonoBehaviour
         other.gameObject.GetComponent<PowerUp>().TriggerPowerUp();
     }
 
-    private void HandleTrash(TrashController thrash)
+    private void HandleTrash(TrashController trash)
     {
-        trashController = thrash;
-        thrash.EnterBubble();
-        thrash.transform.SetParent(gameObject.transform);
+        trashController = trash;
+        trash.EnterBubble();
+        trash.transform.SetParent(gameObject.transform);
         // Centers the captured trash inside the bubble.
-        thrash.transform.localPosition = Vector3.zero;
+        trash.transform.localPosition = Vector3.zero;
         // The chance is a percentage: 0 never spawns a power-up and 100 always does.
         if (UnityEngine.Random.Range(0f,100f)<chanceForSpawnPowerUp)
         {
-            Instantiate(powerUpPrefab, thrash.transform.position, thrash.transform.rotation);
+            Instantiate(powerUpPrefab, trash.transform.position, trash.transform.rotation);
         }
     }
 
