@@ -41,14 +41,14 @@ public class Bubble : MonoBehaviour
         }
         if (other.gameObject.GetComponent<PowerUp>())
         {
-            HandlePowerUP(other);
+            HandlePowerUp(other);
         
         }
       
              
     }
 
-    private void HandlePowerUP(Collider other)
+    private void HandlePowerUp(Collider other)
     {
         other.gameObject.GetComponent<PowerUp>().TriggerPowerUp();
     }
