@@ -41,14 +41,14 @@ public class Bubble : MonoBehaviour
         }
         if (other.gameObject.GetComponent<PowerUp>())
         {
-            HandlePowerUp(other);
+            HandlePowerUP(other);
         
         }
       
              
     }
 
-    private void HandlePowerUp(Collider other)
+    private void HandlePowerUP(Collider other)
     {
         other.gameObject.GetComponent<PowerUp>().TriggerPowerUp();
     }
